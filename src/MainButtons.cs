@@ -14,5 +14,6 @@ public class MainButtons : MonoBehaviour {
 	
 	}
 	public void Btn_Play(){
+		Application.LoadLevel(2);
 	}
 }

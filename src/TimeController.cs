@@ -73,6 +73,7 @@ public class TimeController : MonoBehaviour {
 				Time.timeScale = 0f;
 			}
 		}
+		timeToCompleteLevel -= Time.deltaTime;
 		// Fires once when time drops below zero. isTimeOver blocks repeat calls until Start resets
 		// it.
 		if (timeToCompleteLevel < 0 && isTimeOver == false) {
