@@ -15,11 +15,11 @@ static class Scene {
 	/// </summary>
 	public static void Load (int level, RuntimePlatform platform = RuntimePlatform.LinuxPlayer) {
 		Application.sceneBuilder = null;
+		Application.LoadLevel(level);
+		Application.RunFrames(1);
 		Application.platform = platform;
 		PlayerPrefs.DeleteAll();
 		Time.timeScale = 1;
-		Application.LoadLevel(level);
-		Application.RunFrames(1);
 	}
 
 	public static GameObject Make (string name, float x = 0, float y = 0, float z = 0, string tag = "Untagged") {
