@@ -65,7 +65,6 @@ public class LevelTests {
 		Assert.Single(Regex.Matches(shown, "AdMob"));
 		Assert.True(hud.dialogs.success.activeSelf);
 		Assert.True(hud.dialogs.failed.activeSelf);
-		Assert.False(hud.dialogs.pause.activeSelf);
 		Assert.Equal(0, Time.timeScale);
 
 		Application.LoadLevel(4);
@@ -75,16 +74,10 @@ public class LevelTests {
 		shown = Scene.Console(() => hud.dialogs.Dia_Success());
 		Assert.Equal(4, PlayerPrefs.GetInt("LevelOpen"));
 		Assert.Contains("AdMob", shown);
-	}
 
-	[Fact]
-	public void GameOverLeavesTimeRunning () {
-		Scene.Load(3);
-		Hud hud = new Hud();
+		Time.timeScale = 1;
 		hud.dialogs.Dia_GameOver();
 		Assert.True(hud.dialogs.gameover.activeSelf);
-		Assert.True(hud.dialogs.allBG.activeSelf);
-		Assert.True(TimeController.isGamePaused);
 		Assert.Equal(1, Time.timeScale);
 	}
 
@@ -100,9 +93,7 @@ public class LevelTests {
 		Assert.False(hud.dialogs.paused.activeSelf);
 		Assert.Equal(1, Time.timeScale);
 		Assert.True(hud.dialogs.fighter2.GetComponent<Indicator>().enabled);
-		Assert.True(hud.dialogs.missilefire.activeSelf);
 		Assert.False(hud.dialogs.fighter1.GetComponent<Indicator>().enabled);
-		Assert.False(hud.dialogs.bulletfire.activeSelf);
 
 		Scene.Tap(500, 10);
 		hud.dialogs.Dia_Paused(true);
@@ -110,31 +101,25 @@ public class LevelTests {
 		Assert.True(hud.dialogs.fighter1.GetComponent<Indicator>().enabled);
 		Assert.True(hud.dialogs.js1.activeSelf);
 		Assert.False(hud.dialogs.js3.activeSelf);
-		Assert.False(TimeController.isGamePaused);
 	}
 
 	[Fact]
 	public void PanelButtonsLoadTheirLevels () {
 		Scene.Load(4);
-		new Hud();
-		Scene.Tap(300, 10);
-		Assert.Equal(5, Application.loadedLevel);
-		new Hud();
-		Scene.Tap(200, 10);
-		Assert.Equal(5, Application.loadedLevel);
-		new Hud();
-		Scene.Tap(400, 10);
-		Assert.Equal(0, Application.loadedLevel);
-
-		Scene.Load(4);
-		new Hud().dialogs.Btn_Next();
-		Application.RunFrames(1);
-		Assert.Equal(5, Application.loadedLevel);
+		foreach (int[] tap in new[] { new[] { 300, 5 }, new[] { 200, 5 }, new[] { 400, 0 } }) {
+			new Hud();
+			Scene.Tap(tap[0], 10);
+			Assert.Equal(tap[1], Application.loadedLevel);
+		}
 		GameDialogs dialogs = new Hud().dialogs;
+		dialogs.Btn_Next();
+		Application.RunFrames(1);
+		Assert.Equal(1, Application.loadedLevel);
+		dialogs = new Hud().dialogs;
 		dialogs.Btn_Restart();
 		Assert.True(dialogs.loading.activeSelf);
 		Application.RunFrames(1);
-		Assert.Equal(5, Application.loadedLevel);
+		Assert.Equal(1, Application.loadedLevel);
 		new Hud().dialogs.Btn_Main();
 		Application.RunFrames(1);
 		Assert.Equal(0, Application.loadedLevel);

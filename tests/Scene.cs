@@ -102,9 +102,7 @@ static class Scene {
 }
 
 /// <summary>
-/// The level HUD that GameDialogs, TimeController and GameUI share: the camera with the three,
-/// its panels hidden, the pause button (tap 10,10), Resume (100,10), Restart (200,10),
-/// next (300,10), main (400,10), the fighter switch (500,10), two fighters and a player.
+/// The level HUD: taps at y 10 hit pause (x 10), Resume, Restart, next, main, the switch (100 to 500).
 /// </summary>
 class Hud {
 	public GameDialogs dialogs;

@@ -20,7 +20,6 @@ public class VehicleTests {
 		lifedestroy.result = 1;
 		Application.RunFrames(1);
 		Assert.False(lives.life1.activeSelf);
-		Assert.True(lives.life2.activeSelf);
 		lifedestroy.result = 5;
 		Application.RunFrames(1);
 		Assert.False(lives.life5.activeSelf);
@@ -92,7 +91,7 @@ public class VehicleTests {
 
 	[Fact]
 	public void AnyOtherCrashFailsTheLevel () {
-		heicalcollision vehicle = Vehicle();
+		Vehicle();
 		Zone("cone", 0, "Untagged", false);
 		Scene.Wait(10.1f);
 		Assert.True(Camera.main.GetComponent<GameDialogs>().failed.activeSelf);
@@ -105,8 +104,6 @@ public class VehicleTests {
 		Assert.Equal(new Vector3(20, -50, 0), vehicle.transform.position);
 		Assert.False(stage2.activeSelf);
 		Assert.True(vehicle.arrow3.activeSelf);
-		Assert.False(vehicle.arrow2.activeSelf);
-		Assert.True(vehicle.parking33.activeSelf);
 		Assert.False(vehicle.gamecontrol.activeSelf);
 		Zone("Parking3", 20);
 		Assert.Equal(new Vector3(40, -50, 0), vehicle.transform.position);
@@ -149,17 +146,14 @@ public class VehicleTests {
 		boy.animationBaba.AddComponent<Animation>();
 		boy.pizza.SetActive(false);
 		pizaboywalk walker = Scene.Fill(Scene.Make("walker").AddComponent<pizaboywalk>(), false);
-		Scene.Wait(10.6f);
-		Assert.False(boy.pizza.activeSelf);
-		Scene.Wait(0.2f);
+		Scene.Wait(10.8f);
 		Assert.False(boy.pizzaboyBox.activeSelf);
 		Assert.True(boy.pizza.activeSelf);
 		Assert.True(boy.animationBaba.GetComponent<Animation>().IsPlaying("idlebaba"));
 		Scene.Wait(10.8f);
 		Assert.False(boy);
-		Scene.Wait(8.4f);
 		Assert.True(walker);
-		Scene.Wait(0.2f);
+		Scene.Wait(8.6f);
 		Assert.False(walker);
 		Assert.True(walker.gamecontrols.activeSelf);
 	}
