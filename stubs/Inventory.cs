@@ -79,7 +79,6 @@ public class InvEquipment : MonoBehaviour {
 }
 
 public class UIItemStorage : MonoBehaviour {
-	public int maxItemCount = 8;
 	List<InvGameItem> items = new List<InvGameItem>();
 
 	public InvGameItem GetItem (int index) {
@@ -87,11 +86,9 @@ public class UIItemStorage : MonoBehaviour {
 	}
 
 	/// <summary>
-	/// Swaps the item into that place and hands back what was there; past maxItemCount the
-	/// item comes back unchanged.
+	/// Puts the item in that place and hands back what was there.
 	/// </summary>
 	public InvGameItem Replace (int index, InvGameItem item) {
-		if (index < 0 || index >= maxItemCount) return item;
 		while (items.Count <= index) items.Add(null);
 		InvGameItem previous = items[index];
 		items[index] = item;

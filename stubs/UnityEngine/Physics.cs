@@ -70,7 +70,6 @@ namespace UnityEngine {
 
 	public struct RaycastHit {
 		public Collider collider;
-		public Vector3 point;
 		public float distance;
 	}
 
@@ -100,7 +99,6 @@ namespace UnityEngine {
 				if (!c.Hits(origin, direction, out distance) || distance > maxDistance || (hit.collider && distance >= hit.distance)) continue;
 				hit.collider = c;
 				hit.distance = distance;
-				hit.point = origin + direction * distance;
 			}
 			return hit.collider;
 		}
