@@ -79,7 +79,7 @@ class Program {
 	static T Fill<T> (T script) where T : MonoBehaviour {
 		foreach (FieldInfo field in typeof(T).GetFields()) {
 			if (field.GetValue(script) != null) continue;
-			else if (field.FieldType == typeof(GameObject)) field.SetValue(script, Make(field.Name, 0, -100));
+			if (field.FieldType == typeof(GameObject)) field.SetValue(script, Make(field.Name, 0, -100));
 			else if (field.FieldType == typeof(TextMesh)) field.SetValue(script, Make(field.Name, 0, -100).AddComponent<TextMesh>());
 			else if (field.FieldType == typeof(Camera)) field.SetValue(script, Camera.main);
 		}

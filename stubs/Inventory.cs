@@ -4,7 +4,6 @@ using System;
 using System.Collections.Generic;
 using UnityEngine;
 
-[Serializable]
 public class InvBaseItem {
 	public enum Slot { None, Weapon, Shield, Body }
 
