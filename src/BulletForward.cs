@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using UnityEngine;
 
 public class BulletForward : MonoBehaviour
@@ -7,7 +8,7 @@ public class BulletForward : MonoBehaviour
 
     public static bool bulletchk;
 
-    private GameObject bullet;
+    private List<GameObject> bullets = new List<GameObject>();
 
     void Start()
     {
@@ -20,11 +21,12 @@ public class BulletForward : MonoBehaviour
         // signal.
         if (bulletchk)
         {
-            bullet = Instantiate(Missile, MissilePos.transform.position, MissilePos.transform.rotation);
+            bullets.Add(Instantiate(Missile, MissilePos.transform.position, MissilePos.transform.rotation));
             bulletchk = false;
         }
 
-        if(bullet)
+        bullets.RemoveAll(bullet => !bullet);
+        foreach (GameObject bullet in bullets)
         {
             bullet.transform.Translate(Vector3.forward * 5);
         }

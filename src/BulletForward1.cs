@@ -10,7 +10,7 @@ public class BulletForward1 : MonoBehaviour
 
     public static bool bulletchk1;
 
-    private GameObject bullet;
+    private List<GameObject> bullets = new List<GameObject>();
 
     void Start()
     {
@@ -21,7 +21,7 @@ public class BulletForward1 : MonoBehaviour
     {
         if (bulletchk1)
         {
-            bullet = Instantiate(Missile, MissilePos.transform.position, MissilePos.transform.rotation);
+            bullets.Add(Instantiate(Missile, MissilePos.transform.position, MissilePos.transform.rotation));
 
             bulletchk1 = false;
 
@@ -30,8 +30,8 @@ public class BulletForward1 : MonoBehaviour
             StartCoroutine("newbullet");
         }
 
-        // Only the newest bullet is pushed; older ones stop moving.
-        if (bullet)
+        bullets.RemoveAll(bullet => !bullet);
+        foreach (GameObject bullet in bullets)
         {
             bullet.transform.Translate(Vector3.forward * 15);
             Destroy(bullet, 3.0f);

@@ -20,19 +20,21 @@ public class GameUI : MonoBehaviour
 	private PlayerController play;
 	private WeaponController weapon;
 	public TextMesh armor,countUI;
+	bool completed;
 
 void Start ()
 	{
 		count=0;
 		game = (GameManager)FindObjectOfType(typeof(GameManager));
 		play = (PlayerController)FindObjectOfType(typeof(PlayerController));
-		weapon = play.GetComponent<WeaponController>();
+		if (!!play) weapon = play.GetComponent<WeaponController>();
 	}
 	
 	void Update()
 	{
 		print ("Enemy Killed = " + count);
 		countUI.text = count.ToString();
+		if (completed) return;
 		// Each build scene index has its own kill target, e.g. scene 3 completes at 5 kills and
 		// scene 12 at 20.
 		if (Application.loadedLevel == 3 && count == 5) {
@@ -98,7 +100,7 @@ void Start ()
 			{
 				// No live player was found; look it up again on each GUI pass.
 				play = (PlayerController)FindObjectOfType(typeof(PlayerController));
-				weapon = play.GetComponent<WeaponController>();
+				if (!!play) weapon = play.GetComponent<WeaponController>();
 			}
 			break;
 		case 1: // Start Menu //
@@ -121,6 +123,7 @@ void Start ()
 	}
 	IEnumerator lvlComplete()
 	{
+		completed = true;
 		// WaitForSeconds uses scaled time, so this delay has to finish before timeScale is set to
 		// 0.
 		yield return new WaitForSeconds(2f);

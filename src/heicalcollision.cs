@@ -182,7 +182,7 @@ public class heicalcollision : MonoBehaviour {
 	}
 	void OnCollisionExit(Collision col)
 	{
-		if(col.collider.tag != "ground")
+		if(col.collider.tag != "ground" && enabled)
 		{
 			isCollided=false;
 		}

@@ -18,6 +18,7 @@ public class lifedestroy : MonoBehaviour {
 	public TextMesh enedisplay;
 	public GameObject moveturn,moveturngreen,moveturnbumble,moveturnwhite;
 	public GameObject robo,robogreen,robobumble,robowhite;
+	bool completed;
 	// Use this for initialization
 	void Start () {
 		enecount2=0;
@@ -33,10 +34,10 @@ public class lifedestroy : MonoBehaviour {
 
 		// The win condition depends on the scene: build indices 3 to 7 need eneresult 2, and 8 to
 		// 12 need 3.
-		if (Application.loadedLevel >= 3 && Application.loadedLevel <= 7 && eneresult == 2){
+		if (Application.loadedLevel >= 3 && Application.loadedLevel <= 7 && eneresult == 2 && !completed){
 			StartCoroutine ("lvlcomplete");
 		}
-		if (Application.loadedLevel >= 8 && Application.loadedLevel <= 12 && eneresult == 3){
+		if (Application.loadedLevel >= 8 && Application.loadedLevel <= 12 && eneresult == 3 && !completed){
 			StartCoroutine ("lvlcomplete");
 		}
 
@@ -88,6 +89,7 @@ public class lifedestroy : MonoBehaviour {
 		Time.timeScale=0;
 	}
 	IEnumerator lvlcomplete(){
+		completed = true;
 		moveturn.SetActive(false);
 		yield return new WaitForSeconds (2f);
 		GameObject.FindWithTag ("MainCamera").GetComponent<GameDialogs> ().Dia_Success ();

@@ -24,8 +24,7 @@ public class mainmenu : MonoBehaviour {
 		HZInterstitialAd.show("default");
 
 
-		// exitClassObject is created only on Android; the exit collider handler calls it without
-		// this check.
+		// exitClassObject is created only on Android; the exit handlers call it only there.
 		if( Application.platform == RuntimePlatform.Android)	
 		{
 			exitClass = new AndroidJavaClass( "com.unity.exitdialog.MainActivity" );
@@ -63,7 +62,7 @@ public class mainmenu : MonoBehaviour {
 				{
 					AdNetwork.SendFeedbackMail ();
 				}
-				if(hit.collider.name == "exit")
+				if(hit.collider.name == "exit" && Application.platform == RuntimePlatform.Android)
 				{
 					exitClassObject.Call("ShowExitDialog");
 

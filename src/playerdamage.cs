@@ -101,7 +101,7 @@ public class playerdamage : MonoBehaviour {
 		if(hit.collider.tag == "enemybullet")
 		{
 			HP-- ;
-			Object.DestroyImmediate(bullet);
+			Object.DestroyImmediate(hit.collider.gameObject);
 			
 			
 		}

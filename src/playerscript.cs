@@ -49,9 +49,7 @@ public class playerscript : MonoBehaviour {
 				lifegreen1.SetActive(false);
 				lifegreen2.SetActive(false);
 				lifegreen3.SetActive(false);
-				// lifered is a shared field, so a later hit within 2 s replaces it. Only the most
-				// recent enemy's red marker then gets hidden.
-				StartCoroutine("lifereddisable");
+				StartCoroutine("lifereddisable", lifered);
 					
 			}
 		}
@@ -80,7 +78,7 @@ public class playerscript : MonoBehaviour {
 				lifegreen1.SetActive(false);
 				lifegreen2.SetActive(false);
 				lifegreen3.SetActive(false);
-				StartCoroutine("lifereddisable");
+				StartCoroutine("lifereddisable", lifered);
 					
 			}
 		}
@@ -110,7 +108,7 @@ public class playerscript : MonoBehaviour {
 				lifegreen2.SetActive(false);
 				lifegreen3.SetActive(false);
 
-				StartCoroutine("lifereddisable");
+				StartCoroutine("lifereddisable", lifered);
 					
 			}
 		}
@@ -139,7 +137,7 @@ public class playerscript : MonoBehaviour {
 				lifegreen1.SetActive(false);
 				lifegreen2.SetActive(false);
 				lifegreen3.SetActive(false);
-				StartCoroutine("lifereddisable");
+				StartCoroutine("lifereddisable", lifered);
 					
 			}
 		}
@@ -147,10 +145,10 @@ public class playerscript : MonoBehaviour {
 	/// <summary>
 	/// The red marker stays visible for 2 s after the green ones are hidden.
 	/// </summary>
-	IEnumerator lifereddisable()
+	IEnumerator lifereddisable(GameObject red)
 	{
 		yield return new WaitForSeconds (2);
-		lifered.SetActive (false);
+		red.SetActive (false);
 		
 	}
 }

@@ -9,8 +9,8 @@ public class s : MonoBehaviour {
 	
 	// Update is called once per frame
 	void Update () {
-		// This restarts the clip from the beginning every frame.
-		transform.GetComponent<AudioSource> ().Play ();
+		if (!transform.GetComponent<AudioSource> ().isPlaying)
+			transform.GetComponent<AudioSource> ().Play ();
 
 	}
 }

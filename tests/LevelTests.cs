@@ -143,9 +143,11 @@ public class LevelTests {
 		Assert.True(hud.player.GetComponent<PlayerController>().Active);
 		Scene.Wait(1.9f);
 		Assert.False(hud.dialogs.success.activeSelf);
-		Scene.Wait(0.2f);
+		Application.RunFrames(1, 0.2f);
 		Assert.True(hud.dialogs.success.activeSelf);
-		Assert.Equal(0, Time.timeScale);
+		Assert.Equal(100, PlayerPrefs.GetInt("myCash"));
+		Object.DestroyImmediate(hud.player);
+		Assert.DoesNotContain("Exception", Scene.Console(() => Application.RunFrames(1)));
 	}
 
 	[Fact]

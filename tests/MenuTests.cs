@@ -14,14 +14,6 @@ public class MenuTests {
 	}
 
 	[Fact]
-	public void PlayLoadsThePicker () {
-		Scene.Load(0);
-		Menu();
-		Scene.Tap(100, 100);
-		Assert.Equal(2, Application.loadedLevel);
-	}
-
-	[Fact]
 	public void MenuButtonsAndTheBackKeyOpenWhatTheyName () {
 		Scene.Load(0, RuntimePlatform.Android);
 		string shown = Scene.Console(() => {
@@ -34,7 +26,8 @@ public class MenuTests {
 		Assert.Contains("store: more apps", shown);
 		Assert.Contains("mail: feedback", shown);
 		Assert.Equal(2, Regex.Matches(shown, "ShowExitDialog").Count);
-		Assert.Equal(0, Application.loadedLevel);
+		Scene.Tap(100, 100);
+		Assert.Equal(2, Application.loadedLevel);
 	}
 
 	[Fact]

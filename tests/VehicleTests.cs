@@ -40,10 +40,11 @@ public class VehicleTests {
 		Scene.Wait(2.1f);
 		Assert.False(dialogs.success.activeSelf);
 		lifedestroy.eneresult = 3;
-		Scene.Wait(2.1f);
+		Scene.Wait(1.98f);
+		Application.RunFrames(1, 0.1f);
 		lifedestroy.eneresult = 0;
 		Assert.True(dialogs.success.activeSelf);
-		Assert.Equal(0, Time.timeScale);
+		Assert.Equal(100, PlayerPrefs.GetInt("myCash"));
 	}
 
 	static heicalcollision Vehicle () {
@@ -130,7 +131,6 @@ public class VehicleTests {
 		Assert.True(vehicle.destinationPoint.activeSelf);
 		Assert.True(heicalcollision.pizzaboy);
 		Assert.False(vehicle.enabled);
-		vehicle.enabled = true;
 		vehicle.transform.position = new Vector3(100, -50, 0);
 		Zone("destination", 100);
 		Scene.Wait(2.1f);

@@ -167,13 +167,14 @@ namespace UnityEngine {
 		}
 
 		/// <summary>
-		/// Calls the method, whatever its access, on each enabled MonoBehaviour of this object.
+		/// Calls the method, whatever its access, on each enabled MonoBehaviour of this object, or on
+		/// each one for physics messages, as the engine does.
 		/// </summary>
-		internal bool Receive (string methodName, object value) {
+		internal bool Receive (string methodName, object value, bool physics = false) {
 			bool received = false;
 			foreach (Component c in components.ToArray()) {
 				MonoBehaviour b = c as MonoBehaviour;
-				if (b && b.enabled && Application.Call(b, methodName, value)) received = true;
+				if (b && (b.enabled || physics) && Application.Call(b, methodName, value)) received = true;
 			}
 			return received;
 		}
@@ -251,8 +252,8 @@ namespace UnityEngine {
 		/// <summary>
 		/// Runs the named method to its first yield now; the frame loop resumes it.
 		/// </summary>
-		public void StartCoroutine (string methodName) {
-			Application.Start(this, methodName);
+		public void StartCoroutine (string methodName, object value = null) {
+			Application.Start(this, methodName, value);
 		}
 
 		public static void print (object message) {

@@ -129,18 +129,18 @@ namespace UnityEngine {
 					now.Add(pair);
 					if (touching.Contains(pair)) continue;
 					if (a.isTrigger || b.isTrigger) {
-						a.gameObject.Receive("OnTriggerEnter", b);
-						b.gameObject.Receive("OnTriggerEnter", a);
+						a.gameObject.Receive("OnTriggerEnter", b, true);
+						b.gameObject.Receive("OnTriggerEnter", a, true);
 					} else {
-						a.gameObject.Receive("OnCollisionEnter", new Collision { collider = b });
-						b.gameObject.Receive("OnCollisionEnter", new Collision { collider = a });
+						a.gameObject.Receive("OnCollisionEnter", new Collision { collider = b }, true);
+						b.gameObject.Receive("OnCollisionEnter", new Collision { collider = a }, true);
 					}
 				}
 			}
 			foreach (Tuple<Collider, Collider> pair in touching) {
 				if (now.Contains(pair) || pair.Item1.isTrigger || pair.Item2.isTrigger || !pair.Item1 || !pair.Item2) continue;
-				pair.Item1.gameObject.Receive("OnCollisionExit", new Collision { collider = pair.Item2 });
-				pair.Item2.gameObject.Receive("OnCollisionExit", new Collision { collider = pair.Item1 });
+				pair.Item1.gameObject.Receive("OnCollisionExit", new Collision { collider = pair.Item2 }, true);
+				pair.Item2.gameObject.Receive("OnCollisionExit", new Collision { collider = pair.Item1 }, true);
 			}
 			touching = now;
 		}
